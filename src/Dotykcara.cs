@@ -54,7 +54,7 @@ public class Dotykcara : SimpleCard
                 {
                     positive = true,
                     stat = "Reload Time",
-                    amount = "-31%",
+                    amount = "-30%",
                     simepleAmount = CardInfoStat.SimpleAmount.Some
                 },
                 new CardInfoStat()

@@ -53,7 +53,7 @@ public class MocFranczyslawa : SimpleCard
                 {
                     positive = true,
                     stat = "Attack Speed",
-                    amount = "-31%",
+                    amount = "-30%",
                     simepleAmount = CardInfoStat.SimpleAmount.Some
                 }
 

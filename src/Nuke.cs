@@ -31,7 +31,7 @@ public class Nuke : SimpleCard
         c.Theme = CardThemeColorType.DefensiveBlue;
         c.Art = DeckSmithUtil.Instance.GetArtFromUrl("https://i.imgur.com/owX6DGc.png");
 
-        // Only the damage entry is marked positive.
+        // The damage and reload entries are marked positive.
         c.Stats = new CardInfoStat[]
         {
             new CardInfoStat()
@@ -50,7 +50,7 @@ public class Nuke : SimpleCard
                 },
                 new CardInfoStat()
                 {
-                    positive = false,
+                    positive = true,
                     stat = "Reload Time",
                     amount = "-50%",
                     simepleAmount = CardInfoStat.SimpleAmount.aLotLower

@@ -32,7 +32,7 @@ public class Shaggygift : SimpleCard
         c.Theme = CardThemeColorType.ColdBlue;
         c.Art = DeckSmithUtil.Instance.GetArtFromUrl("https://i.imgur.com/mflddTO.png");
 
-        // Both entries are marked positive.
+        // Only the bullet speed entry is marked positive.
         c.Stats = new CardInfoStat[]
         {
             new CardInfoStat()
@@ -44,7 +44,7 @@ public class Shaggygift : SimpleCard
                 },
                 new CardInfoStat()
                 {
-                    positive = true,
+                    positive = false,
                     stat = "Reload Time",
                     amount = "+50%",
                     simepleAmount = CardInfoStat.SimpleAmount.aLittleBitOf

@@ -29,7 +29,7 @@ public class Uwazneplanowanie : SimpleCard
 			new CardInfoStat()
 			{
 				// Each line here carries a simepleAmount word as well as the amount string; the
-				// two later lines set positive to false, so they are shown as downsides.
+				// last line sets positive to false, so it is shown as a downside.
 				positive = true,
 				stat = "Damage",
 				amount = "+100%",
@@ -37,7 +37,7 @@ public class Uwazneplanowanie : SimpleCard
 			},
 			new CardInfoStat()
 			{
-				positive = false,
+				positive = true,
 				stat = "Reload Time",
 				amount = "-20%",
 				simepleAmount = CardInfoStat.SimpleAmount.lower

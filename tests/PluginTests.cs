@@ -81,6 +81,10 @@ public class PluginTests : IClassFixture<PluginFixture>
             .Select(f => (f.Name, value: Convert.ToSingle(f.GetValue(c))))
             .Where(f => f.value != 0)
             .Select(f => f.Name + "=" + f.value.ToString(CultureInfo.InvariantCulture)))));
+
+        // A Reload Time line is shown as a gain exactly when the reload time is cut.
+        Gun gun = card.gameObject.GetComponent<Gun>();
+        Assert.All(card.cardStats.Where(s => s.stat == "Reload Time"), s => Assert.Equal(gun.reloadTime < 1, s.positive));
     }
 
     [Fact]
