@@ -36,10 +36,10 @@ public static class CardRegistry
         }
         return null;
     }
-    public static CardInfo GetCard(Type T)
+    public static CardInfo GetCard(Type type)
     {
         CardInfo c;
-        if(storedCardInfo.TryGetValue(T, out c))
+        if(storedCardInfo.TryGetValue(type, out c))
         {
             return c;
         }
